@@ -249,6 +249,7 @@ namespace WebWatcher
             {
                 Item.Delete();
                 lvSites.Items.Remove(li);
+                itemTags.Remove(Item);
             }
         }
 
@@ -296,12 +297,20 @@ namespace WebWatcher
         private void WebSite_Finished(object sender, EventArgs e)
         {
             updatingCount--;
+            // A finished check may change the site's status and history, which the selection's
+            // controls show.
+            UpdateControlsState();
         }
 
         private void AbortAllOperations()
         {
             foreach (KeyValuePair<WebSite, ListViewItem> i in itemTags)
                 i.Key.StopCheck();
+        }
+
+        private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            AbortAllOperations();
         }
 
         private void tbUpdateAll_Click(object sender, EventArgs e)
