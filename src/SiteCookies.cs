@@ -72,8 +72,9 @@ namespace WebWatcher
 				foreach (string pair in data.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
 				{
 					string[] parts = pair.Split(new[] { '=' }, 2);
-					if (parts[0].Trim() != "")
-						container.Add(uri, new Cookie(parts[0].Trim(), parts.Length > 1 ? parts[1].Trim() : ""));
+					string name = parts[0].Trim();
+					if (name != "")
+						container.Add(uri, new Cookie(name, parts.Length > 1 ? parts[1].Trim() : ""));
 				}
 			}
 			return container;
