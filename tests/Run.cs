@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Security;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -25,10 +24,11 @@ namespace WebWatcher.Tests
 			string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
 			Directory.CreateDirectory(folder);
 			Directory.SetCurrentDirectory(folder);
-			StringBuilder xml = new StringBuilder("<config>");
+			ConfigFiles.ConfigFile config = new ConfigFiles.ConfigFile("config.xml");
+			config.BeginUpdate();
 			for (int i = 0; i < Options.Length; i += 2)
-				xml.Append("<option name=\"" + Options[i] + "\" value=\"" + SecurityElement.Escape(Options[i + 1]) + "\" />");
-			File.WriteAllText("config.xml", xml.Append("</config>").ToString());
+				config.SetOption(Options[i], Options[i + 1]);
+			config.EndUpdate();
 		}
 
 		/// <summary>
