@@ -220,6 +220,7 @@ namespace WebWatcher
                 f.WebSite.Save();
                 AddItem(f.WebSite);
             }
+            f.Dispose();
         }
 
         private void tbEdit_Click(object sender, EventArgs e)
@@ -237,6 +238,7 @@ namespace WebWatcher
                 // applies to the new settings.
                 li.SubItems[1].Text = "";
             }
+            f.Dispose();
         }
 
         private void tbDelete_Click(object sender, EventArgs e)
@@ -247,6 +249,7 @@ namespace WebWatcher
             if (MessageBox.Show("Удалить сайт \"" + li.Text + "\"?", "Подтверждение",
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
+                Item.StopCheck();
                 Item.Delete();
                 lvSites.Items.Remove(li);
                 itemTags.Remove(Item);
@@ -394,6 +397,7 @@ namespace WebWatcher
         {
             FormAbout dlg = new FormAbout();
             dlg.ShowDialog();
+            dlg.Dispose();
         }
 
         private void FormMain_KeyDown(object sender, KeyEventArgs e)
@@ -412,6 +416,7 @@ namespace WebWatcher
             // Options are written only when the dialog returns OK.
             if (fs.ShowDialog() == DialogResult.OK)
                 SaveOptions();
+            fs.Dispose();
         }
 
         private void tsHistory_Click(object sender, EventArgs e)
@@ -422,6 +427,7 @@ namespace WebWatcher
             FormCompare form = new FormCompare();
             form.WebSite = site;
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void cmSites_Opening(object sender, System.ComponentModel.CancelEventArgs e)

@@ -270,6 +270,9 @@ namespace WebWatcher
             wc.CookieContainer = Common.Cookies.GetCookieContainer(Link);
             // !!! User-Agent Для Rutracker !!!
             wc.Headers["User-Agent"] = Common.UserAgent;
+            // The page is read in the site's encoding; an empty one keeps the client's default.
+            if (Encoding != "")
+                wc.Encoding = System.Text.Encoding.GetEncoding(Encoding);
 
             // Подключение событий и начало загрузки
             wc.DownloadStringCompleted += wc_DownloadStringCompleted;

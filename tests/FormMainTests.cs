@@ -1,6 +1,8 @@
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -31,32 +33,40 @@ namespace WebWatcher.Tests
 		[Fact]
 		public void AddEditAndDeleteSite()
 		{
-			Run.NewFolder();
-			FormMain form = Run.Start();
-			Run.OnDialog<FormWebSite>(f => { f.Controls["tbTitle"].Text = "Сайт"; f.Controls["tbLink"].Text = "http://127.0.0.1/"; Run.Click(f, "btOk"); });
-			Run.Button(form, "tbAdd").PerformClick();
-			Assert.Equal(new[] { "Сайт" }, Run.Titles(form));
+			using (PageServer server = new PageServer { Delay = 300 })
+			{
+				Run.NewFolder();
+				FormMain form = Run.Start();
+				Run.OnDialog<FormWebSite>(f => { f.Controls["tbTitle"].Text = "Сайт"; f.Controls["tbLink"].Text = server.Url; Run.Click(f, "btOk"); });
+				Run.Button(form, "tbAdd").PerformClick();
+				Assert.Equal(new[] { "Сайт" }, Run.Titles(form));
 
-			Run.Item(form, "Сайт").Selected = true;
-			Run.OnDialog<FormWebSite>(f => { f.Controls["tbTitle"].Text = "Другой"; Run.Click(f, "btOk"); });
-			Run.Button(form, "tbEdit").PerformClick();
-			form.Close();
+				Run.Item(form, "Сайт").Selected = true;
+				Run.OnDialog<FormWebSite>(f => { f.Controls["tbTitle"].Text = "Другой"; Run.Click(f, "btOk"); });
+				Run.Button(form, "tbEdit").PerformClick();
+				form.Close();
 
-			form = Run.Start();
-			Assert.Equal(new[] { "Другой" }, Run.Titles(form));
-			WebSite site = (WebSite)Run.Item(form, "Другой").Tag;
-			Run.Item(form, "Другой").Selected = true;
-			Run.OnDialog<Form>(f => f.DialogResult = DialogResult.Yes);
-			Run.Button(form, "tbDelete").PerformClick();
-			Assert.Empty(Run.Titles(form));
-			// "Обновить все" больше не проверяет удалённый сайт
-			Run.Button(form, "tbUpdateAll").PerformClick();
-			Assert.Equal(WebSiteStatus.NotChecked, site.Status);
-			form.Close();
+				form = Run.Start();
+				Assert.Equal(new[] { "Другой" }, Run.Titles(form));
+				WebSite site = (WebSite)Run.Item(form, "Другой").Tag;
+				Run.Item(form, "Другой").Selected = true;
+				// Сайт удаляется во время проверки: её ответ отбрасывается
+				Run.Button(form, "tbUpdate").PerformClick();
+				Run.OnDialog<Form>(f => f.DialogResult = DialogResult.Yes);
+				Run.Button(form, "tbDelete").PerformClick();
+				Assert.Empty(Run.Titles(form));
+				// "Обновить все" больше не проверяет удалённый сайт
+				Run.Button(form, "tbUpdateAll").PerformClick();
+				Stopwatch watch = Stopwatch.StartNew();
+				Run.Pump(() => watch.ElapsedMilliseconds > 1000);
+				Assert.Equal(1, server.Requests);
+				Assert.Equal(WebSiteStatus.Checking, site.Status);
+				form.Close();
 
-			form = Run.Start();
-			Assert.Empty(Run.Titles(form));
-			form.Close();
+				form = Run.Start();
+				Assert.Empty(Run.Titles(form));
+				form.Close();
+			}
 		}
 
 		[Fact]
@@ -98,6 +108,13 @@ namespace WebWatcher.Tests
 				Assert.Equal(new[] { "<div>три", "<div>два" }, site.History.Select(f => f.Text));
 				Run.Check(form, "tbUpdateAll");
 				Assert.Equal("без изменений", Run.Item(form, "Страница").SubItems[1].Text);
+
+				// Страница читается в кодировке, заданной у сайта
+				site.Encoding = "windows-1251";
+				server.Encoding = Encoding.GetEncoding(1251);
+				server.Page = "<div>четыре</div>";
+				Run.Check(form, "tbUpdateAll");
+				Assert.Equal("<div>четыре", site.History.Last().Text);
 				form.Close();
 			}
 		}

@@ -143,6 +143,9 @@ namespace WebWatcher.Tests
 		private HttpListener listener = new HttpListener();
 		public string Url = Run.FreeUrl();
 		public string Page = "";
+		public Encoding Encoding = Encoding.UTF8;
+		public int Delay = 0;
+		public int Requests = 0;
 		public Dictionary<string, WebHeaderCollection> Headers = new Dictionary<string, WebHeaderCollection>();
 
 		public PageServer()
@@ -166,9 +169,13 @@ namespace WebWatcher.Tests
 				return;	// сервер закрыт
 			}
 			lock (Headers)
+			{
 				Headers[context.Request.Url.Host] = (WebHeaderCollection)context.Request.Headers;
-			byte[] body = Encoding.UTF8.GetBytes(Page);
-			context.Response.ContentType = "text/html; charset=utf-8";
+				Requests++;
+			}
+			System.Threading.Thread.Sleep(Delay);
+			byte[] body = Encoding.GetBytes(Page);
+			context.Response.ContentType = "text/html; charset=" + Encoding.WebName;
 			context.Response.OutputStream.Write(body, 0, body.Length);
 			context.Response.Close();
 		}
